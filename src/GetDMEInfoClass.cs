@@ -185,14 +185,15 @@ using System.Windows;
         /// </summary>
         public string GetChassisType(string BinaryFileInHex)
         {
-            // Every branch uses 0x0C, which is byte 6 of the read for all read types.
+            // Character 0x0C is byte 6 of a partial read. A full read holds that half at byte
+            // 0x88000 (MSS54HP) or 0x48000 (MSS54), as RegionType uses.
             int ECUTypeOffset = 0x0C;
             if (IsFullRead == true)
             {
                 if (IsHPDME == true)
-                    ECUTypeOffset = 0x0C;
+                    ECUTypeOffset = 0x11000C;
                 else
-                    ECUTypeOffset = 0x0C;
+                    ECUTypeOffset = 0x9000C;
             }
             else
             {
@@ -224,16 +225,17 @@ using System.Windows;
         /// </summary>
         public string GetTransmissionType(string BinaryFileInHex)
         {
-                     // Every branch uses character 0x10, which is byte 8.
+                     // Character 0x10 is byte 8 of a partial read; a full read holds it in the
+                     // moved half, as in GetChassisType.
                      if (IsFullRead == true)
             {
                 if (IsHPDME == true)
                 {
-                    TransmissionLocation = 0x10;
+                    TransmissionLocation = 0x110010;
                 }
                 else
                 {
-                    TransmissionLocation = 0x10;
+                    TransmissionLocation = 0x90010;
                 }
             }
             else
