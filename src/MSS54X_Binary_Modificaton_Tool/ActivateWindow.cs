@@ -87,8 +87,8 @@ namespace MSS54X_Binary_Modificaton_Tool
         {
             if (LicReqFoundInReg)
             {
-                //Decrypt the license request
-                string[] decodedreq = NewCrypto.DecryptRijndael(CheckforGUID, "ACTIVATION_PASSPHRASE").Split('/');
+                //Decrypt the license request with the passphrase RegistrationWindow encrypted it with
+                string[] decodedreq = NewCrypto.DecryptRijndael(CheckforGUID, "ENCRYPTION_PASSPHRASE_PLACEHOLDER").Split('/');
                 MachineIDReq = decodedreq[0];
                 LicenseTypeReq = decodedreq[2];
                 BinaryVerReq = decodedreq[3];
