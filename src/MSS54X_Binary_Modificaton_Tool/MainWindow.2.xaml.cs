@@ -600,9 +600,9 @@ namespace MSS54X_Binary_Modificaton_Tool
 
                 if (DMEInfo.DMEType == "MSS54")
                 {
-                    // The second copy of the transmission byte sits at a fixed character offset:
-                    // 32784 characters, which is byte 16392.
-                    BinaryFileInHex = BinaryFileInHex.Remove(32784, 2).Insert(32784, OptionHex);
+                    // The second copy of the transmission byte sits at character 32784 (byte
+                    // 0x4008) of a partial read, and 0x4000 bytes further on in a full read.
+                    BinaryFileInHex = BinaryFileInHex.Remove(32784 + DMEInfo.FullBinaryPadding, 2).Insert(32784 + DMEInfo.FullBinaryPadding, OptionHex);
 
                     if (OptionHex == "40")
                     {
@@ -621,9 +621,10 @@ namespace MSS54X_Binary_Modificaton_Tool
                     }
 
                 }
-                else // MSS53
+                else // MSS54HP
                 {
-                    // Here the second copy is at character 65552, which is byte 32776.
+                    // Here the second copy is at character 65552, which is byte 32776, in both
+                    // read types: a full read does not move this half.
                     BinaryFileInHex = BinaryFileInHex.Remove(65552, 2).Insert(65552, OptionHex);
 
                     if (selection.MyHex == "40")
