@@ -367,8 +367,8 @@ namespace MSS54X_Binary_Modificaton_Tool
         {
             if (IntDME151CBX.IsEnabled == true)
             {
-                // This offset is added to IntDMEErrLocation as it stands, without doubling. Both
-                // the checked and unchecked handlers write "00" here.
+                // This offset is added to IntDMEErrLocation as it stands, without doubling.
+                // Checking writes "00" to the report byte; unchecking puts back the stock "01".
                 BinaryFileInHex = BinaryFileInHex.Remove(IntDMEErrLocation + 24, 2).Insert(IntDMEErrLocation + 24, "00");
 
                 SaveFileButton.IsEnabled = false;
@@ -380,7 +380,7 @@ namespace MSS54X_Binary_Modificaton_Tool
         {
             if (IntDME151CBX.IsEnabled == true)
             {
-                BinaryFileInHex = BinaryFileInHex.Remove(IntDMEErrLocation + 24, 2).Insert(IntDMEErrLocation + 24, "00");
+                BinaryFileInHex = BinaryFileInHex.Remove(IntDMEErrLocation + 24, 2).Insert(IntDMEErrLocation + 24, "01");
 
                 SaveFileButton.IsEnabled = false;
                 ApplyChanges.IsEnabled = true;
@@ -565,6 +565,115 @@ namespace MSS54X_Binary_Modificaton_Tool
             if (GPSDisableCBX.IsEnabled == true)
             {
                 BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.GPSConfigLocation * 2, 4).Insert(SetLocations.GPSConfigLocation * 2, "FFFF");
+                SaveFileButton.IsEnabled = false;
+                ApplyChanges.IsEnabled = true;
+            }
+        }
+
+        //No VMAX: eight words of km/h x 16, 285 km/h instead of the stock limits.
+        private void NoVMAXCBX_Checked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(NoVMAXCBX, SetLocations.VMAXLocation * 2, "11D011D011D011D011D011D011D011D0");
+        }
+
+        private void NoVMAXCBX_UnChecked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(NoVMAXCBX, SetLocations.VMAXLocation * 2, "102010201020102010200FE010201020");
+        }
+
+        //SMG engine inertia (Nms2 = x/128): lightweight flywheel 0.203, stock 0.25.
+        private void SMGInertiaCBX_Checked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(SMGInertiaCBX, SMGInertiaLocation, "1A");
+        }
+
+        private void SMGInertiaCBX_UnChecked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(SMGInertiaCBX, SMGInertiaLocation, "20");
+        }
+
+        //Catalyst efficiency faults (banks 1 and 2): report byte off, or the stock "25".
+        private void NoO2CBX_Checked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(NoO2CBX, CatEfficiencyString1Location + 24, "00");
+            WriteOption(NoO2CBX, CatEfficiencyString2Location + 24, "00");
+        }
+
+        private void NoO2CBX_UnChecked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(NoO2CBX, CatEfficiencyString1Location + 24, "25");
+            WriteOption(NoO2CBX, CatEfficiencyString2Location + 24, "25");
+        }
+
+        //Catalyst heating on cold start: off, or the read's own setting.
+        private void NoColdStartCBX_Checked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(NoColdStartCBX, ColdStartLocation, "00");
+        }
+
+        private void NoColdStartCBX_UnChecked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(NoColdStartCBX, ColdStartLocation, StandardColdStart);
+        }
+
+        //Burble: its tables and values are not established, so the box stays disabled and these write nothing.
+        private void EnableBurbleCBX_Checked(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void EnableBurbleCBX_UnChecked(object sender, RoutedEventArgs e)
+        {
+        }
+
+        //Secondary air: OBD off and the voltage window 18.5 V/18.5 V, or the read's own block.
+        private void NoSAPCBX_Checked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(NoSAPCBX, SAPDeleteLocation, "00FF04B0B9B9");
+        }
+
+        private void NoSAPCBX_UnChecked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(NoSAPCBX, SAPDeleteLocation, SAPStatus);
+        }
+
+        //EWS: any value but 00 deletes it.
+        private void EWSDeleteCBX_Checked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(EWSDeleteCBX, EWSLocation + 2, "FF");
+        }
+
+        private void EWSDeleteCBX_UnChecked(object sender, RoutedEventArgs e)
+        {
+            WriteOption(EWSDeleteCBX, EWSLocation + 2, "00");
+        }
+
+        //CSL shift light layout: the warm-up LEDs (80 to 30 *C, segment 6 off). Apply writes them
+        //from the ClusterSeg sliders, so the sliders move, and back to the read's own layout.
+        private void CSLShiftingCBX_Checked(object sender, RoutedEventArgs e)
+        {
+            if (CSLShiftingCBX.IsEnabled == true)
+            {
+                ShowTable(ClusterSegSliders, "80766C62584E00", 2, raw => raw - 48);
+            }
+        }
+
+        private void CSLShiftingCBX_UnChecked(object sender, RoutedEventArgs e)
+        {
+            if (CSLShiftingCBX.IsEnabled == true)
+            {
+                ShowTable(ClusterSegSliders, WarmUpStatus, 2, raw => raw - 48);
+            }
+        }
+
+        /// <summary>
+        /// Writes an option's bytes (hex, at a character offset) while its box is enabled, then
+        /// asks for Apply before Save, as the handlers above do.
+        /// </summary>
+        void WriteOption(System.Windows.Controls.CheckBox box, int location, string hex)
+        {
+            if (box.IsEnabled == true)
+            {
+                BinaryFileInHex = BinaryFileInHex.Remove(location, hex.Length).Insert(location, hex);
                 SaveFileButton.IsEnabled = false;
                 ApplyChanges.IsEnabled = true;
             }

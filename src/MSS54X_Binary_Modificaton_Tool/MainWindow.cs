@@ -105,7 +105,26 @@ namespace MSS54X_Binary_Modificaton_Tool
         public int EWSEnabled;
         public int EWSDisabled;
         public string SAPStatus;
+        public string WarmUpStatus; //The read's own warm-up LED layout, restored by unchecking CSLShiftingCBX.
         public bool WasKessV2Read = false;
+
+        //Read's details and the option tables' locations, filled by BrowseButton_Click.
+        GetDMEInfoClass DMEInfo = new GetDMEInfoClass();
+        SetLocationsClass SetLocations = new SetLocationsClass();
+
+        //Remap and backfire settings, chosen with RemapTypeComboBox / BackfireComboBox.
+        RemapParameterClass Remap = new RemapParameterClass();
+        public string RemapType;
+        public string BackfireType;
+
+        //Table values as written by Apply Changes: the read's own bytes, then the sliders' values.
+        public string Seg0Hex, Seg1Hex, Seg2Hex, Seg3Hex, Seg4Hex, Seg5Hex, Seg6Hex;
+        public string Comfort1Hex, Comfort2Hex, Comfort3Hex, Comfort4Hex, Comfort5Hex, Comfort6Hex, Comfort7Hex, Comfort8Hex, Comfort9Hex, Comfort10Hex;
+        public string Sport1Hex, Sport2Hex, Sport3Hex, Sport4Hex, Sport5Hex, Sport6Hex, Sport7Hex, Sport8Hex, Sport9Hex, Sport10Hex;
+        public string ComfortServo1Hex, ComfortServo2Hex, ComfortServo3Hex, ComfortServo4Hex, ComfortServo5Hex, ComfortServo6Hex, ComfortServo7Hex, ComfortServo8Hex, ComfortServo9Hex, ComfortServo10Hex;
+        public string SportServo1Hex, SportServo2Hex, SportServo3Hex, SportServo4Hex, SportServo5Hex, SportServo6Hex, SportServo7Hex, SportServo8Hex, SportServo9Hex, SportServo10Hex;
+        public string FlapComfort1Hex, FlapComfort2Hex, FlapComfort3Hex, FlapComfort4Hex, FlapComfort5Hex, FlapComfort6Hex, FlapComfort7Hex, FlapComfort8Hex;
+        public string FlapSport1Hex, FlapSport2Hex, FlapSport3Hex, FlapSport4Hex, FlapSport5Hex, FlapSport6Hex, FlapSport7Hex, FlapSport8Hex;
 
         //Named controls
         internal MenuItem GenerateRemapLicenseMenu;

@@ -1,14 +1,307 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Media3D;
+using Microsoft.Win32;
 
 namespace MSS54X_Binary_Modificaton_Tool
 {
     public partial class MainWindow : Window
     {
+        private bool _contentLoaded;
+
+        /// <summary>
+        /// InitializeComponent as the markup compiler generates it. The build compiles the
+        /// checked-in connector (MainWindow.g.cs) instead of the generated file that holds it.
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+            _contentLoaded = true;
+            System.Uri resourceLocater = new System.Uri("/MSS54X_Binary_Modificaton_Tool;component/mainwindow.xaml", System.UriKind.Relative);
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+        }
+
+        public MainWindow()
+        {
+            InitializeComponent();
+
+            //The disclaimer asks for Yes or No; No ends the app.
+            DisclaimerClass Disclaimer = new DisclaimerClass();
+            if (MessageBox.Show(Disclaimer.DisclaimerText, Disclaimer.CaptionText, MessageBoxButton.YesNo, MessageBoxImage.Warning) != MessageBoxResult.Yes)
+            {
+                Application.Current.Shutdown();
+            }
+
+            //No read loaded yet: the licence windows read these before one is.
+            Application.Current.Properties["GlobalDMEVersion"] = "";
+            Application.Current.Properties["GlobalTransmission"] = "";
+
+            //Option lists: description, and the hex each handler writes (of the length it writes).
+            ShiftLightComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("Off", "00"), new MyComboClass("On", "01"), new MyComboClass("On with sport mode", "02") };
+            SportMemComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("Sport only with DSC off", "00"), new MyComboClass("Always sport", "01"), new MyComboClass("Always comfort", "02"), new MyComboClass("Button, starts in comfort", "03"), new MyComboClass("Button with memory", "04") };
+            SMGFinalDriveSwapComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("3.62", "DA"), new MyComboClass("3.91", "EB"), new MyComboClass("4.10", "F6") };
+            DynoRevComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("5600 rpm", "15E0"), new MyComboClass("6300 rpm", "189C"), new MyComboClass("7150 rpm", "1BEE"), new MyComboClass("7450 rpm", "1D1A") };
+            InGearRevComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("7600 rpm", "1DB0"), new MyComboClass("8000 rpm", "1F40"), new MyComboClass("8200 rpm", "2008") };
+            TransmissionSwapComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("6 Speed Manual", "03"), new MyComboClass("SMG II", "40") };
+            IATSwapComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("M3 sensor", "003F00F8017F022E02DB036703BD03E0"), new MyComboClass("CSL sensor", "006B018A023702E8037203C403EA03FB") };
+            MAPSwapComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("MAP sensor", "834000780C808340") };
+            EGTCatProtectionComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("800 *C", "0320"), new MyComboClass("850 *C (stock)", "0352"), new MyComboClass("900 *C", "0384"), new MyComboClass("950 *C", "03B6") };
+            IdleSpeedComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("1000/920/870/870 rpm (stock)", "03E8039803660366"), new MyComboClass("1000/950/900/900 rpm", "03E803B603840384"), new MyComboClass("1050/1000/950/950 rpm", "041A03E803B603B6") };
+            ClutchSwitchComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("From vehicle speed", "00"), new MyComboClass("From gear switch", "01"), new MyComboClass("From clutch switch", "02") };
+            AuxFanComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("Stock: 49-90 *C", "61627680858A001E28415364"), new MyComboClass("Earlier: 49-85 *C", "6162717B8085001E28415364") };
+            RemapTypeComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("Select remap type", "0"), new MyComboClass("Mild", "1"), new MyComboClass("Advanced", "2"), new MyComboClass("Step", "3") };
+            BackfireComboBox.ItemsSource = new List<MyComboClass> { new MyComboClass("Select backfire type", "0"), new MyComboClass("Type 1", "1"), new MyComboClass("Type 2", "2"), new MyComboClass("Type 3", "3") };
+            RemapTypeComboBox.SelectedIndex = 0;
+            BackfireComboBox.SelectedIndex = 0;
+
+            //The placeholders' handlers enable Apply, but there is nothing to apply before a read is loaded.
+            SaveFileButton.IsEnabled = false;
+            ApplyChanges.IsEnabled = false;
+        }
+
+        private void BrowseButton_Click(object sender, RoutedEventArgs e)
+        {
+            string path = new FetchFilePathClass().FilePath();
+            if (path == "")
+            {
+                return; //Dialog cancelled.
+            }
+            FilePath = path;
+            BinaryFile = File.ReadAllBytes(FilePath);
+            FileNameBox.Text = Path.GetFileName(FilePath);
+            if (!new BinaryCheckClass().isBinaryValid(BinaryFile))
+            {
+                MessageBox.Show("This read looks corrupt: the engine coding and security sections that the DME holds twice do not match." + "\r\n\r\nPlease check the reader cable and read the DME again before modifying or flashing it.");
+                return;
+            }
+
+            BinaryFileInHex = new BinaryToHexConvertClass().ConvertBinaryToHex(BinaryFile);
+            DMESize = DMEInfo.DMESize(BinaryFile);
+            // Some readers save a partial read with its two halves the other way round: the DME type
+            // text then first stands in the first half. The halves are swapped back for editing,
+            // and saving returns them in the read's own order (correctChecksumsKess).
+            int half = BinaryFileInHex.Length / 2;
+            int typeText = BinaryFileInHex.IndexOf("3231313332");
+            WasKessV2Read = !DMEInfo.IsFullRead && typeText >= 0 && typeText < half;
+            if (WasKessV2Read)
+            {
+                BinaryFileInHexKessV2 = BinaryFileInHex;
+                BinaryFileInHex = BinaryFileInHex.Substring(half) + BinaryFileInHex.Substring(0, half);
+            }
+
+            ReadTypeBox.Text = DMEInfo.ReadType;
+            DMETypeBox.Text = DMEInfo.GetDMEType(BinaryFileInHex);
+            if (DMEInfo.DMEType == "INVALID")
+            {
+                MessageBox.Show("This is not an MSS52, MSS54 or MSS54HP read.");
+                return;
+            }
+            DMEVersionStatic = DMEInfo.GetDMEVersion(BinaryFileInHex, DMEInfo.DMEType);
+            DMEVersionBox.Text = DMEVersionStatic;
+            Region = DMEInfo.RegionType(BinaryFileInHex);
+            RegionBox.Text = Region;
+            ChassisBox.Text = DMEInfo.GetChassisType(BinaryFileInHex);
+            TransmissionBox.Text = DMEInfo.GetTransmissionType(BinaryFileInHex);
+            Application.Current.Properties["GlobalDMEVersion"] = DMEVersionStatic;
+            Application.Current.Properties["GlobalTransmission"] = DMEInfo.TransText;
+
+            //Where the options write: the tables by version, the rest where their patterns stand.
+            SetLocations.SetParameterLocations(DMEVersionStatic, DMEInfo.IsFullRead);
+            ShiftLightLocation = FindInRead("C81E06", 0);
+            SportMemoryLocation = FindInRead("1E14FFFF", 0);
+            IATMapLocation = FindInRead("02F0020001B00160011000C000700000", 0);
+            IntDMEErrLocation = FindInRead("5A0101010101010001", -28);
+            EWSLocation = FindInRead("03010064", 6);
+            SAPDeleteLocation = FindInRead("02BC0028", 8);
+            SMGInertiaLocation = FindInRead("FF0BFE", -2);
+            CatEfficiencyString1Location = FindInRead("B201010101010100012F3328", 0);
+            CatEfficiencyString2Location = FindInRead("B30101010101010001303428", 0);
+            ColdStartLocation = DMEVersionStatic == "211322000701" ? 0 : FindInRead("000106", -2); //0701 holds this pattern twice.
+            CSLShiftLocation = SetLocations.WarmUpLocation * 2;
+            if (ColdStartLocation != 0)
+            {
+                StandardColdStart = BinaryFileInHex.Substring(ColdStartLocation, 2);
+            }
+            if (SAPDeleteLocation != 0)
+            {
+                SAPStatus = BinaryFileInHex.Substring(SAPDeleteLocation, 12);
+            }
+
+            SetLicenseState();
+            RemapType = ((MyComboClass)RemapTypeComboBox.SelectedItem).MyHex;
+            Remap.EvolveRemap(DMEVersionStatic, Region, RemapType);
+
+            //The read's own tables on the sliders; Apply writes them back unchanged until one moves.
+            if (SetLocations.WarmUpLocation != 0)
+            {
+                WarmUpStatus = BinaryFileInHex.Substring(CSLShiftLocation, 14);
+                string[] w = ShowTable(ClusterSegSliders, WarmUpStatus, 2, raw => raw - 48);
+                Seg0Hex = w[0]; Seg1Hex = w[1]; Seg2Hex = w[2]; Seg3Hex = w[3]; Seg4Hex = w[4]; Seg5Hex = w[5]; Seg6Hex = w[6];
+            }
+            if (SetLocations.ComfortThrottleLocation != 0)
+            {
+                string[] w = ShowTable(new[] { ComfortSlider1, ComfortSlider2, ComfortSlider3, ComfortSlider4, ComfortSlider5, ComfortSlider6, ComfortSlider7, ComfortSlider8, ComfortSlider9, ComfortSlider10 }, BinaryFileInHex.Substring(SetLocations.ComfortThrottleLocation * 2 + 44, 40), 4, raw => raw / 10.0);
+                Comfort1Hex = w[0]; Comfort2Hex = w[1]; Comfort3Hex = w[2]; Comfort4Hex = w[3]; Comfort5Hex = w[4]; Comfort6Hex = w[5]; Comfort7Hex = w[6]; Comfort8Hex = w[7]; Comfort9Hex = w[8]; Comfort10Hex = w[9];
+            }
+            if (SetLocations.SportThrottleLocation != 0)
+            {
+                string[] w = ShowTable(new[] { SportSlider1, SportSlider2, SportSlider3, SportSlider4, SportSlider5, SportSlider6, SportSlider7, SportSlider8, SportSlider9, SportSlider10 }, BinaryFileInHex.Substring(SetLocations.SportThrottleLocation * 2 + 44, 40), 4, raw => raw / 10.0);
+                Sport1Hex = w[0]; Sport2Hex = w[1]; Sport3Hex = w[2]; Sport4Hex = w[3]; Sport5Hex = w[4]; Sport6Hex = w[5]; Sport7Hex = w[6]; Sport8Hex = w[7]; Sport9Hex = w[8]; Sport10Hex = w[9];
+            }
+            if (SetLocations.ComfortServoLocation != 0)
+            {
+                string[] w = ShowTable(new[] { ComfortServoSlider1, ComfortServoSlider2, ComfortServoSlider3, ComfortServoSlider4, ComfortServoSlider5, ComfortServoSlider6, ComfortServoSlider7, ComfortServoSlider8, ComfortServoSlider9, ComfortServoSlider10 }, BinaryFileInHex.Substring(SetLocations.ComfortServoLocation * 2, 40), 4, raw => raw * 0.89);
+                ComfortServo1Hex = w[0]; ComfortServo2Hex = w[1]; ComfortServo3Hex = w[2]; ComfortServo4Hex = w[3]; ComfortServo5Hex = w[4]; ComfortServo6Hex = w[5]; ComfortServo7Hex = w[6]; ComfortServo8Hex = w[7]; ComfortServo9Hex = w[8]; ComfortServo10Hex = w[9];
+            }
+            if (SetLocations.SportServoLocation != 0)
+            {
+                string[] w = ShowTable(new[] { SportServoSlider1, SportServoSlider2, SportServoSlider3, SportServoSlider4, SportServoSlider5, SportServoSlider6, SportServoSlider7, SportServoSlider8, SportServoSlider9, SportServoSlider10 }, BinaryFileInHex.Substring(SetLocations.SportServoLocation * 2, 40), 4, raw => raw * 0.89);
+                SportServo1Hex = w[0]; SportServo2Hex = w[1]; SportServo3Hex = w[2]; SportServo4Hex = w[3]; SportServo5Hex = w[4]; SportServo6Hex = w[5]; SportServo7Hex = w[6]; SportServo8Hex = w[7]; SportServo9Hex = w[8]; SportServo10Hex = w[9];
+            }
+            if (SetLocations.CSLFlapComfortLocation != 0)
+            {
+                string[] w = ShowTable(new[] { FlapControlComfortSlider1, FlapControlComfortSlider2, FlapControlComfortSlider3, FlapControlComfortSlider4, FlapControlComfortSlider5, FlapControlComfortSlider6, FlapControlComfortSlider7, FlapControlComfortSlider8 }, BinaryFileInHex.Substring(SetLocations.CSLFlapComfortLocation * 2, 32), 4, raw => raw);
+                FlapComfort1Hex = w[0]; FlapComfort2Hex = w[1]; FlapComfort3Hex = w[2]; FlapComfort4Hex = w[3]; FlapComfort5Hex = w[4]; FlapComfort6Hex = w[5]; FlapComfort7Hex = w[6]; FlapComfort8Hex = w[7];
+            }
+            if (SetLocations.CSLFlapSportLocation != 0)
+            {
+                string[] w = ShowTable(new[] { FlapControlSportSlider1, FlapControlSportSlider2, FlapControlSportSlider3, FlapControlSportSlider4, FlapControlSportSlider5, FlapControlSportSlider6, FlapControlSportSlider7, FlapControlSportSlider8 }, BinaryFileInHex.Substring(SetLocations.CSLFlapSportLocation * 2, 32), 4, raw => raw);
+                FlapSport1Hex = w[0]; FlapSport2Hex = w[1]; FlapSport3Hex = w[2]; FlapSport4Hex = w[3]; FlapSport5Hex = w[4]; FlapSport6Hex = w[5]; FlapSport7Hex = w[6]; FlapSport8Hex = w[7];
+            }
+
+            //Each option only where the places its handler writes are known for this read.
+            EnableWhere(SetLocations.WarmUpLocation != 0, ClusterSegSliders);
+            EnableWhere(SetLocations.WarmUpLocation != 0, CSLShiftingCBX);
+            EnableWhere(SetLocations.ComfortThrottleLocation != 0, ComfortSlider1, ComfortSlider2, ComfortSlider3, ComfortSlider4, ComfortSlider5, ComfortSlider6, ComfortSlider7, ComfortSlider8, ComfortSlider9, ComfortSlider10);
+            EnableWhere(SetLocations.SportThrottleLocation != 0, SportSlider1, SportSlider2, SportSlider3, SportSlider4, SportSlider5, SportSlider6, SportSlider7, SportSlider8, SportSlider9, SportSlider10);
+            EnableWhere(SetLocations.ComfortServoLocation != 0, ComfortServoSlider1, ComfortServoSlider2, ComfortServoSlider3, ComfortServoSlider4, ComfortServoSlider5, ComfortServoSlider6, ComfortServoSlider7, ComfortServoSlider8, ComfortServoSlider9, ComfortServoSlider10);
+            EnableWhere(SetLocations.SportServoLocation != 0, SportServoSlider1, SportServoSlider2, SportServoSlider3, SportServoSlider4, SportServoSlider5, SportServoSlider6, SportServoSlider7, SportServoSlider8, SportServoSlider9, SportServoSlider10);
+            EnableWhere(SetLocations.CSLFlapComfortLocation != 0, FlapControlComfortSlider1, FlapControlComfortSlider2, FlapControlComfortSlider3, FlapControlComfortSlider4, FlapControlComfortSlider5, FlapControlComfortSlider6, FlapControlComfortSlider7, FlapControlComfortSlider8);
+            EnableWhere(SetLocations.CSLFlapSportLocation != 0, FlapControlSportSlider1, FlapControlSportSlider2, FlapControlSportSlider3, FlapControlSportSlider4, FlapControlSportSlider5, FlapControlSportSlider6, FlapControlSportSlider7, FlapControlSportSlider8);
+            EnableWhere(SetLocations.AlphaNLocation != 0 && SetLocations.MAFMissingDTCLocation != 0, AlphaNCBX);
+            EnableWhere(IATMapLocation != 0, IATSwapComboBox);
+            EnableWhere(SetLocations.CruiseEnable != 0, CruiseEnableCBX);
+            EnableWhere(SetLocations.VMAXLocation != 0, NoVMAXCBX);
+            EnableWhere(SMGInertiaLocation != 0, SMGInertiaCBX);
+            EnableWhere(CatEfficiencyString1Location != 0 && CatEfficiencyString2Location != 0, NoO2CBX);
+            EnableWhere(ColdStartLocation != 0, NoColdStartCBX);
+            EnableWhere(SAPDeleteLocation != 0, NoSAPCBX);
+            EnableWhere(EWSLocation != 0, EWSDeleteCBX);
+            EnableWhere(SetLocations.CSLFlapDTC != 0, CSLFlapCBX);
+            EnableWhere(ShiftLightLocation != 0, ShiftLightComboBox, SMGFinalDriveSwapComboBox);
+            EnableWhere(SportMemoryLocation != 0, SportMemComboBox);
+            EnableWhere(SetLocations.DynoLimitLocation != 0, DynoRevComboBox);
+            EnableWhere(SetLocations.InGearLimitLocation != 0, InGearRevComboBox);
+            EnableWhere(DMEInfo.DMEType != "MSS52" && SetLocations.SMGCanTimeoutDTC != 0 && SetLocations.SMGCanNoSigDTC != 0 && SetLocations.SMGNoMILDTC != 0, TransmissionSwapComboBox);
+            EnableWhere(SetLocations.MAPSensorLocation != 0 && SetLocations.DriverDTC != 0, MAPSwapComboBox);
+            EnableWhere(SetLocations.CatProtectionLocation != 0, DisableCatProtectionCBX);
+            EnableWhere(SetLocations.EGTDisableLocation != 0, DisableEGTCBX);
+            EnableWhere(SetLocations.PostCatO2HeaterALocation != 0 && SetLocations.PostCatO2HeaterBLocation != 0 && SetLocations.PostCatO2SignalALocation != 0 && SetLocations.PostCatO2SignalBLocation != 0 && SetLocations.PostCatO2VoltageALocation != 0 && SetLocations.PostCatO2VoltageBLocation != 0, RearO2DeleteCBX);
+            EnableWhere(IntDMEErrLocation != 0, IntDME151CBX);
+            EnableWhere(SetLocations.DTC105Location != 0, MotorsportStatDTC);
+            EnableWhere(SetLocations.EGTOnLocation != 0, EGTCatProtectionComboBox);
+            EnableWhere(SetLocations.GPSConfigLocation != 0, GPSDisableCBX);
+            EnableWhere(SetLocations.IdleSpeedLocation != 0, IdleSpeedComboBox);
+            EnableWhere(SetLocations.ClutchSwitchConfigLocation != 0, ClutchSwitchComboBox);
+            EnableWhere(SetLocations.FanSettingLocation != 0, AuxFanComboBox);
+            //The remap's locations are those of a partial read of a version it is enabled for.
+            EnableWhere(RemapLicensed && Remap.RemapEnabled && !DMEInfo.IsFullRead && SetLocations.VMAXLocation != 0 && SetLocations.DynoLimitLocation != 0 && SetLocations.InGearLimitLocation != 0 && SetLocations.ComfortThrottleLocation != 0 && SetLocations.SportThrottleLocation != 0, RemapCBX, RemapTypeComboBox);
+            EnableWhere(SetLocations.FuelCutLocation != 0 && SetLocations.SteadyStateLocation != 0, BackfireCBX);
+
+            IsFileLoaded = true;
+            Browse.IsEnabled = false; //Reload starts over with another read.
+            SaveFileButton.IsEnabled = false;
+            ApplyChanges.IsEnabled = true;
+            StatusText.Text = "Loaded " + FileNameBox.Text + " (" + DMEInfo.DMEType + " " + DMEVersionStatic + ")" + (IsProgramLicensed ? "" : ": not licensed for this read, so it cannot be saved");
+        }
+
+        /// <summary>
+        /// Character offset where a pattern first stands on a byte boundary in the read, moved by
+        /// shift; 0 (not found) where it stands nowhere.
+        /// </summary>
+        int FindInRead(string pattern, int shift)
+        {
+            int at = BinaryFileInHex.IndexOf(pattern);
+            while (at % 2 == 1)
+            {
+                at = BinaryFileInHex.IndexOf(pattern, at + 1);
+            }
+            return at < 0 ? 0 : at + shift;
+        }
+
+        Slider[] ClusterSegSliders => new[] { ClusterSeg0Slider, ClusterSeg1Slider, ClusterSeg2Slider, ClusterSeg3Slider, ClusterSeg4Slider, ClusterSeg5Slider, ClusterSeg6Slider };
+
+        /// <summary>
+        /// Puts a table (hex, size characters a value) on its sliders, slider = toSlider(value), and
+        /// returns the table's values as hex. A slider whose value does not change raises no
+        /// ValueChanged, so its handler is run here to show the value in its box.
+        /// </summary>
+        string[] ShowTable(Slider[] sliders, string table, int size, Func<int, double> toSlider)
+        {
+            string[] values = new string[sliders.Length];
+            for (int i = 0; i < sliders.Length; i++)
+            {
+                values[i] = table.Substring(i * size, size);
+                double value = toSlider(Convert.ToInt32(values[i], 16));
+                if (sliders[i].Value == value)
+                {
+                    sliders[i].RaiseEvent(new RoutedPropertyChangedEventArgs<double>(value, value, RangeBase.ValueChangedEvent));
+                }
+                sliders[i].Value = value;
+            }
+            return values;
+        }
+
+        void EnableWhere(bool known, params Control[] controls)
+        {
+            foreach (Control control in controls)
+            {
+                control.IsEnabled = known;
+            }
+        }
+
+        private void SaveFileButton_Click(object sender, RoutedEventArgs e)
+        {
+            //The licence check: nothing is saved for a read this PC is not licensed for.
+            if (IsProgramLicensed == false)
+            {
+                MessageBox.Show("This read is not licensed on this PC, so the modified file cannot be saved." + "\r\n\r\nPlease generate a license request (License > Generate request) and activate the key you receive (License > Activate).");
+                return;
+            }
+
+            byte[] ModifiedFile = new HexToBinaryClass().ConvertBinaryToHex(BinaryFileInHex);
+            CheckSumClass CheckSums = new CheckSumClass();
+            if (WasKessV2Read)
+            {
+                ModifiedFile = CheckSums.correctChecksumsKess(ModifiedFile, DMESize, DMEInfo.DMEType);
+            }
+            else
+            {
+                ModifiedFile = CheckSums.correctChecksums(ModifiedFile, DMESize, DMEInfo.DMEType);
+            }
+
+            SaveFileDialog saveDlg = new SaveFileDialog();
+            saveDlg.DefaultExt = (@"*.bin");
+            saveDlg.Filter = (@"MSS52/MSS54 Binary |*.bin");
+            saveDlg.InitialDirectory = Path.GetDirectoryName(FilePath);
+            saveDlg.FileName = Path.GetFileNameWithoutExtension(FilePath) + "_modified.bin";
+            if (saveDlg.ShowDialog() != true)
+            {
+                return;
+            }
+            File.WriteAllBytes(saveDlg.FileName, ModifiedFile);
+            StatusText.Text = "Saved " + saveDlg.FileName + " with corrected checksums";
+        }
+
         /// <summary>
         /// Writes the user's values and any licensed remap or pop settings into BinaryFileInHex,
         /// the loaded file held as a hex string with two characters per byte. A byte offset N
