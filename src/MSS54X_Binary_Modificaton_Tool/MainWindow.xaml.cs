@@ -141,6 +141,12 @@ namespace MSS54X_Binary_Modificaton_Tool
             Remap.EvolveRemap(DMEVersionStatic, Region, RemapType);
 
             //The read's own tables on the sliders; Apply writes them back unchanged until one moves.
+            Slider[] comfortSliders = new[] { ComfortSlider1, ComfortSlider2, ComfortSlider3, ComfortSlider4, ComfortSlider5, ComfortSlider6, ComfortSlider7, ComfortSlider8, ComfortSlider9, ComfortSlider10 };
+            Slider[] sportSliders = new[] { SportSlider1, SportSlider2, SportSlider3, SportSlider4, SportSlider5, SportSlider6, SportSlider7, SportSlider8, SportSlider9, SportSlider10 };
+            Slider[] comfortServoSliders = new[] { ComfortServoSlider1, ComfortServoSlider2, ComfortServoSlider3, ComfortServoSlider4, ComfortServoSlider5, ComfortServoSlider6, ComfortServoSlider7, ComfortServoSlider8, ComfortServoSlider9, ComfortServoSlider10 };
+            Slider[] sportServoSliders = new[] { SportServoSlider1, SportServoSlider2, SportServoSlider3, SportServoSlider4, SportServoSlider5, SportServoSlider6, SportServoSlider7, SportServoSlider8, SportServoSlider9, SportServoSlider10 };
+            Slider[] flapComfortSliders = new[] { FlapControlComfortSlider1, FlapControlComfortSlider2, FlapControlComfortSlider3, FlapControlComfortSlider4, FlapControlComfortSlider5, FlapControlComfortSlider6, FlapControlComfortSlider7, FlapControlComfortSlider8 };
+            Slider[] flapSportSliders = new[] { FlapControlSportSlider1, FlapControlSportSlider2, FlapControlSportSlider3, FlapControlSportSlider4, FlapControlSportSlider5, FlapControlSportSlider6, FlapControlSportSlider7, FlapControlSportSlider8 };
             if (SetLocations.WarmUpLocation != 0)
             {
                 WarmUpStatus = BinaryFileInHex.Substring(CSLShiftLocation, 14);
@@ -149,44 +155,44 @@ namespace MSS54X_Binary_Modificaton_Tool
             }
             if (SetLocations.ComfortThrottleLocation != 0)
             {
-                string[] w = ShowTable(new[] { ComfortSlider1, ComfortSlider2, ComfortSlider3, ComfortSlider4, ComfortSlider5, ComfortSlider6, ComfortSlider7, ComfortSlider8, ComfortSlider9, ComfortSlider10 }, BinaryFileInHex.Substring(SetLocations.ComfortThrottleLocation * 2 + 44, 40), 4, raw => raw / 10.0);
+                string[] w = ShowTable(comfortSliders, BinaryFileInHex.Substring(SetLocations.ComfortThrottleLocation * 2 + 44, 40), 4, raw => raw / 10.0);
                 Comfort1Hex = w[0]; Comfort2Hex = w[1]; Comfort3Hex = w[2]; Comfort4Hex = w[3]; Comfort5Hex = w[4]; Comfort6Hex = w[5]; Comfort7Hex = w[6]; Comfort8Hex = w[7]; Comfort9Hex = w[8]; Comfort10Hex = w[9];
             }
             if (SetLocations.SportThrottleLocation != 0)
             {
-                string[] w = ShowTable(new[] { SportSlider1, SportSlider2, SportSlider3, SportSlider4, SportSlider5, SportSlider6, SportSlider7, SportSlider8, SportSlider9, SportSlider10 }, BinaryFileInHex.Substring(SetLocations.SportThrottleLocation * 2 + 44, 40), 4, raw => raw / 10.0);
+                string[] w = ShowTable(sportSliders, BinaryFileInHex.Substring(SetLocations.SportThrottleLocation * 2 + 44, 40), 4, raw => raw / 10.0);
                 Sport1Hex = w[0]; Sport2Hex = w[1]; Sport3Hex = w[2]; Sport4Hex = w[3]; Sport5Hex = w[4]; Sport6Hex = w[5]; Sport7Hex = w[6]; Sport8Hex = w[7]; Sport9Hex = w[8]; Sport10Hex = w[9];
             }
             if (SetLocations.ComfortServoLocation != 0)
             {
-                string[] w = ShowTable(new[] { ComfortServoSlider1, ComfortServoSlider2, ComfortServoSlider3, ComfortServoSlider4, ComfortServoSlider5, ComfortServoSlider6, ComfortServoSlider7, ComfortServoSlider8, ComfortServoSlider9, ComfortServoSlider10 }, BinaryFileInHex.Substring(SetLocations.ComfortServoLocation * 2, 40), 4, raw => raw * 0.89);
+                string[] w = ShowTable(comfortServoSliders, BinaryFileInHex.Substring(SetLocations.ComfortServoLocation * 2, 40), 4, raw => raw * 0.89);
                 ComfortServo1Hex = w[0]; ComfortServo2Hex = w[1]; ComfortServo3Hex = w[2]; ComfortServo4Hex = w[3]; ComfortServo5Hex = w[4]; ComfortServo6Hex = w[5]; ComfortServo7Hex = w[6]; ComfortServo8Hex = w[7]; ComfortServo9Hex = w[8]; ComfortServo10Hex = w[9];
             }
             if (SetLocations.SportServoLocation != 0)
             {
-                string[] w = ShowTable(new[] { SportServoSlider1, SportServoSlider2, SportServoSlider3, SportServoSlider4, SportServoSlider5, SportServoSlider6, SportServoSlider7, SportServoSlider8, SportServoSlider9, SportServoSlider10 }, BinaryFileInHex.Substring(SetLocations.SportServoLocation * 2, 40), 4, raw => raw * 0.89);
+                string[] w = ShowTable(sportServoSliders, BinaryFileInHex.Substring(SetLocations.SportServoLocation * 2, 40), 4, raw => raw * 0.89);
                 SportServo1Hex = w[0]; SportServo2Hex = w[1]; SportServo3Hex = w[2]; SportServo4Hex = w[3]; SportServo5Hex = w[4]; SportServo6Hex = w[5]; SportServo7Hex = w[6]; SportServo8Hex = w[7]; SportServo9Hex = w[8]; SportServo10Hex = w[9];
             }
             if (SetLocations.CSLFlapComfortLocation != 0)
             {
-                string[] w = ShowTable(new[] { FlapControlComfortSlider1, FlapControlComfortSlider2, FlapControlComfortSlider3, FlapControlComfortSlider4, FlapControlComfortSlider5, FlapControlComfortSlider6, FlapControlComfortSlider7, FlapControlComfortSlider8 }, BinaryFileInHex.Substring(SetLocations.CSLFlapComfortLocation * 2, 32), 4, raw => raw);
+                string[] w = ShowTable(flapComfortSliders, BinaryFileInHex.Substring(SetLocations.CSLFlapComfortLocation * 2, 32), 4, raw => raw);
                 FlapComfort1Hex = w[0]; FlapComfort2Hex = w[1]; FlapComfort3Hex = w[2]; FlapComfort4Hex = w[3]; FlapComfort5Hex = w[4]; FlapComfort6Hex = w[5]; FlapComfort7Hex = w[6]; FlapComfort8Hex = w[7];
             }
             if (SetLocations.CSLFlapSportLocation != 0)
             {
-                string[] w = ShowTable(new[] { FlapControlSportSlider1, FlapControlSportSlider2, FlapControlSportSlider3, FlapControlSportSlider4, FlapControlSportSlider5, FlapControlSportSlider6, FlapControlSportSlider7, FlapControlSportSlider8 }, BinaryFileInHex.Substring(SetLocations.CSLFlapSportLocation * 2, 32), 4, raw => raw);
+                string[] w = ShowTable(flapSportSliders, BinaryFileInHex.Substring(SetLocations.CSLFlapSportLocation * 2, 32), 4, raw => raw);
                 FlapSport1Hex = w[0]; FlapSport2Hex = w[1]; FlapSport3Hex = w[2]; FlapSport4Hex = w[3]; FlapSport5Hex = w[4]; FlapSport6Hex = w[5]; FlapSport7Hex = w[6]; FlapSport8Hex = w[7];
             }
 
             //Each option only where the places its handler writes are known for this read.
             EnableWhere(SetLocations.WarmUpLocation != 0, ClusterSegSliders);
             EnableWhere(SetLocations.WarmUpLocation != 0, CSLShiftingCBX);
-            EnableWhere(SetLocations.ComfortThrottleLocation != 0, ComfortSlider1, ComfortSlider2, ComfortSlider3, ComfortSlider4, ComfortSlider5, ComfortSlider6, ComfortSlider7, ComfortSlider8, ComfortSlider9, ComfortSlider10);
-            EnableWhere(SetLocations.SportThrottleLocation != 0, SportSlider1, SportSlider2, SportSlider3, SportSlider4, SportSlider5, SportSlider6, SportSlider7, SportSlider8, SportSlider9, SportSlider10);
-            EnableWhere(SetLocations.ComfortServoLocation != 0, ComfortServoSlider1, ComfortServoSlider2, ComfortServoSlider3, ComfortServoSlider4, ComfortServoSlider5, ComfortServoSlider6, ComfortServoSlider7, ComfortServoSlider8, ComfortServoSlider9, ComfortServoSlider10);
-            EnableWhere(SetLocations.SportServoLocation != 0, SportServoSlider1, SportServoSlider2, SportServoSlider3, SportServoSlider4, SportServoSlider5, SportServoSlider6, SportServoSlider7, SportServoSlider8, SportServoSlider9, SportServoSlider10);
-            EnableWhere(SetLocations.CSLFlapComfortLocation != 0, FlapControlComfortSlider1, FlapControlComfortSlider2, FlapControlComfortSlider3, FlapControlComfortSlider4, FlapControlComfortSlider5, FlapControlComfortSlider6, FlapControlComfortSlider7, FlapControlComfortSlider8);
-            EnableWhere(SetLocations.CSLFlapSportLocation != 0, FlapControlSportSlider1, FlapControlSportSlider2, FlapControlSportSlider3, FlapControlSportSlider4, FlapControlSportSlider5, FlapControlSportSlider6, FlapControlSportSlider7, FlapControlSportSlider8);
+            EnableWhere(SetLocations.ComfortThrottleLocation != 0, comfortSliders);
+            EnableWhere(SetLocations.SportThrottleLocation != 0, sportSliders);
+            EnableWhere(SetLocations.ComfortServoLocation != 0, comfortServoSliders);
+            EnableWhere(SetLocations.SportServoLocation != 0, sportServoSliders);
+            EnableWhere(SetLocations.CSLFlapComfortLocation != 0, flapComfortSliders);
+            EnableWhere(SetLocations.CSLFlapSportLocation != 0, flapSportSliders);
             EnableWhere(SetLocations.AlphaNLocation != 0 && SetLocations.MAFMissingDTCLocation != 0, AlphaNCBX);
             EnableWhere(IATMapLocation != 0, IATSwapComboBox);
             EnableWhere(SetLocations.CruiseEnable != 0, CruiseEnableCBX);
