@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -137,6 +138,10 @@ namespace MSS54X_Binary_Modificaton_Tool
             }
 
             SetLicenseState();
+            //Only the remap types whose data RemapParameterClass derives for the read's region: US the Mild and Advanced stages, Europe the Step; other regions none.
+            string[] remapTypes = Region == "US" ? new[] { "0", "1", "2" } : Region == "Europe" ? new[] { "0", "3" } : new[] { "0" };
+            RemapTypeComboBox.ItemsSource = ((List<MyComboClass>)RemapTypeComboBox.ItemsSource).Where(t => remapTypes.Contains(t.MyHex)).ToList();
+            RemapTypeComboBox.SelectedIndex = 0;
             RemapType = ((MyComboClass)RemapTypeComboBox.SelectedItem).MyHex;
             Remap.EvolveRemap(DMEVersionStatic, Region, RemapType);
 
@@ -219,8 +224,8 @@ namespace MSS54X_Binary_Modificaton_Tool
             EnableWhere(SetLocations.IdleSpeedLocation != 0, IdleSpeedComboBox);
             EnableWhere(SetLocations.ClutchSwitchConfigLocation != 0, ClutchSwitchComboBox);
             EnableWhere(SetLocations.FanSettingLocation != 0, AuxFanComboBox);
-            //The remap's locations are those of a partial read of a version it is enabled for.
-            EnableWhere(RemapLicensed && Remap.RemapEnabled && !DMEInfo.IsFullRead && SetLocations.VMAXLocation != 0 && SetLocations.DynoLimitLocation != 0 && SetLocations.InGearLimitLocation != 0 && SetLocations.ComfortThrottleLocation != 0 && SetLocations.SportThrottleLocation != 0, RemapCBX, RemapTypeComboBox);
+            //The remap's locations are those of a partial read of a version it is enabled for, in a region it has types for.
+            EnableWhere(remapTypes.Length > 1 && RemapLicensed && Remap.RemapEnabled && !DMEInfo.IsFullRead && SetLocations.VMAXLocation != 0 && SetLocations.DynoLimitLocation != 0 && SetLocations.InGearLimitLocation != 0 && SetLocations.ComfortThrottleLocation != 0 && SetLocations.SportThrottleLocation != 0, RemapCBX, RemapTypeComboBox);
             EnableWhere(SetLocations.FuelCutLocation != 0 && SetLocations.SteadyStateLocation != 0, BackfireCBX);
 
             IsFileLoaded = true;
