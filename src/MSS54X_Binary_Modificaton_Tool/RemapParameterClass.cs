@@ -340,13 +340,13 @@ namespace MSS54X_Binary_Modificaton_Tool
                 #endregion
 
                 #region Remap Enable ISTA S62
-                // These first S62 versions set no inlet warm-up base, so InletVanosWUMAPLocation
-                // keeps its prior value. The US branch still derives warm-up patch locations from
-                // it.
+                // The inlet warm-up base sits 0x142 after the inlet base in every version, here
+                // 0x1910 to 0x1A52 as in 2001 and 2301.
                 case "211323001601":
                     RemapEnabled = true;
                     WOTFuelMapLocation = 0xB5A;
                     InletVanosMAPLocation = 0x1910;
+                    InletVanosWUMAPLocation = 0x1A52;
                     ExhaustVanosMAPLocation = 0x1C36;
                     ThrottleOpeningMAPALocation = 33768;
                     ThrottleOpeningMapBLocation = 34470;
@@ -359,6 +359,7 @@ namespace MSS54X_Binary_Modificaton_Tool
                     RemapEnabled = true;
                     WOTFuelMapLocation = 0xB84;
                     InletVanosMAPLocation = 0x1910;
+                    InletVanosWUMAPLocation = 0x1A52;
                     ExhaustVanosMAPLocation = 0x1B94;
                     ThrottleOpeningMAPALocation = 33768;
                     ThrottleOpeningMapBLocation = 34470;
@@ -371,6 +372,7 @@ namespace MSS54X_Binary_Modificaton_Tool
                     RemapEnabled = true;
                     WOTFuelMapLocation = 0xB84;
                     InletVanosMAPLocation = 0x1910;
+                    InletVanosWUMAPLocation = 0x1A52;
                     ExhaustVanosMAPLocation = 0x1B94;
                     ThrottleOpeningMAPALocation = 33768;
                     ThrottleOpeningMapBLocation = 34470;
@@ -383,8 +385,6 @@ namespace MSS54X_Binary_Modificaton_Tool
                     RemapEnabled = true;
                     WOTFuelMapLocation = 0xB84;
                     InletVanosMAPLocation = 0x1910;
-                    // From this version onward the warm-up base is set. It sits 0x142 after the
-                    // inlet base, both here (0x1910 to 0x1A52) and in 0x1810 to 0x1952.
                     InletVanosWUMAPLocation = 0x1A52;
                     ExhaustVanosMAPLocation = 0x1B94;
                     ThrottleOpeningMAPALocation = 33768;

@@ -19,4 +19,15 @@ public class RemapTests
         Assert.Equal((19572 + 136) * 2, remap.KnockFactorCyl2Location);
         Assert.Equal((0x5848 + 32) * 2, remap.MinIgnitionParameterLocation0);
     }
+
+    [Fact]
+    public void AnEarlyS62USRemapPlacesTheWarmUpRowsAfterItsInletBase()
+    {
+        var remap = new RemapParameterClass();
+
+        remap.EvolveRemap("211323001601", "US", "2");
+
+        Assert.Equal((0x1A52 + 205) * 2, remap.InletVanosWULocation0);
+        Assert.Equal((0x1A52 + 253) * 2, remap.InletVanosWULocation3);
+    }
 }
