@@ -71,9 +71,8 @@ using System.Windows;
         {
             string paramValue = "";
             int index = StringToRead.IndexOf(StringToFind);
-            // A match at position 0 counts as not found. A DigitsToReturn value that runs past the
-            // end throws.
-            if (index > 0)
+            // A DigitsToReturn value that runs past the end throws.
+            if (index >= 0)
             { paramValue = StringToRead.Substring(index, DigitsToReturn); }
             else
             { paramValue = ""; }

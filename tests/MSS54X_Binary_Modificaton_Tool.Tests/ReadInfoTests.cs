@@ -47,6 +47,13 @@ public class ReadInfoTests
     }
 
     [Fact]
+    public void ATypeTextAtTheVeryStartIsFound()
+    {
+        Assert.Equal("MSS54", new GetDMEInfoClass().GetDMEType("32313133323200"));
+        Assert.Equal("323131333232", new GetParameterClass().GetParameter("32313133323200", "3231313332", 12));
+    }
+
+    [Fact]
     public void AReadWhoseHalvesDisagreeIsCorrupt()
     {
         byte[] read = MadeReads.Partial();
