@@ -71,7 +71,10 @@ using System.Windows;
         {
             string paramValue = "";
             int index = StringToRead.IndexOf(StringToFind);
-            // A DigitsToReturn value that runs past the end throws.
+            // Only a match on a byte boundary of the hex text counts. A DigitsToReturn value that
+            // runs past the end throws.
+            while (index % 2 == 1)
+            { index = StringToRead.IndexOf(StringToFind, index + 1); }
             if (index >= 0)
             { paramValue = StringToRead.Substring(index, DigitsToReturn); }
             else
@@ -85,8 +88,7 @@ using System.Windows;
         /// </summary>
         public string GetDMEType(string BinaryFileInHex)
         {
-            // The search runs over hex text, so a match can start on an odd character that
-            // straddles two bytes. The 12 characters returned cover 6 bytes.
+            // The 12 characters returned cover 6 bytes.
             string DMETypeString = GetParameter(BinaryFileInHex, "3231313332", 12);
             switch (DMETypeString)
             {

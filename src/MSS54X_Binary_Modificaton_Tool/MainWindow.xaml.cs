@@ -91,8 +91,8 @@ namespace MSS54X_Binary_Modificaton_Tool
             // text then first stands in the first half. The halves are swapped back for editing,
             // and saving returns them in the read's own order (correctChecksumsKess).
             int half = BinaryFileInHex.Length / 2;
-            int typeText = BinaryFileInHex.IndexOf("3231313332");
-            WasKessV2Read = !DMEInfo.IsFullRead && typeText >= 0 && typeText < half;
+            int typeText = FindInRead("3231313332", 0);
+            WasKessV2Read = !DMEInfo.IsFullRead && typeText > 0 && typeText < half;
             if (WasKessV2Read)
             {
                 BinaryFileInHexKessV2 = BinaryFileInHex;
