@@ -654,11 +654,11 @@ namespace MSS54X_Binary_Modificaton_Tool
             string OptionDesc = selection.MyDesc;
             string OptionHex = selection.MyHex;
 
-            if (IsFileLoaded == true)
+            // As in the shift light handler, a ShiftLightLocation of 0 means not found: nothing is written.
+            if (IsFileLoaded == true && ShiftLightLocation != 0)
             {
                 // This uses the same ShiftLightLocation base as the shift light, one byte further
-                // on (+8 characters). Unlike the shift light handler, it has no check for a
-                // location of 0.
+                // on (+8 characters).
                 BinaryFileInHex = BinaryFileInHex.Remove(ShiftLightLocation + 8, 2).Insert(ShiftLightLocation + 8, OptionHex);
 
                 ApplyChanges.IsEnabled = true; // Make sure the Apply Changes Button is enabled!
