@@ -368,7 +368,7 @@ namespace MSS54X_Binary_Modificaton_Tool
             if (IntDME151CBX.IsEnabled == true)
             {
                 // This offset is added to IntDMEErrLocation as it stands, without doubling.
-                // Checking writes "00" to the report byte; unchecking puts back the stock "01".
+                // Checking writes "00" to the report byte; unchecking puts back the read's own byte.
                 BinaryFileInHex = BinaryFileInHex.Remove(IntDMEErrLocation + 24, 2).Insert(IntDMEErrLocation + 24, "00");
 
                 SaveFileButton.IsEnabled = false;
@@ -380,7 +380,7 @@ namespace MSS54X_Binary_Modificaton_Tool
         {
             if (IntDME151CBX.IsEnabled == true)
             {
-                BinaryFileInHex = BinaryFileInHex.Remove(IntDMEErrLocation + 24, 2).Insert(IntDMEErrLocation + 24, "01");
+                BinaryFileInHex = BinaryFileInHex.Remove(IntDMEErrLocation + 24, 2).Insert(IntDMEErrLocation + 24, IntDMEErrState);
 
                 SaveFileButton.IsEnabled = false;
                 ApplyChanges.IsEnabled = true;

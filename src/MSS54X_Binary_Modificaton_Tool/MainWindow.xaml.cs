@@ -136,6 +136,10 @@ namespace MSS54X_Binary_Modificaton_Tool
             {
                 SAPStatus = BinaryFileInHex.Substring(SAPDeleteLocation, 12);
             }
+            if (IntDMEErrLocation != 0)
+            {
+                IntDMEErrState = BinaryFileInHex.Substring(IntDMEErrLocation + 24, 2);
+            }
 
             SetLicenseState();
             //Only the remap types whose data RemapParameterClass derives for the read's region: US the Mild and Advanced stages, Europe the Step; other regions none.
