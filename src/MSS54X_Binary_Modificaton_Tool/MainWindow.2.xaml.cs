@@ -482,7 +482,7 @@ namespace MSS54X_Binary_Modificaton_Tool
             string OptionDesc = selection.MyDesc;
             string OptionHex = selection.MyHex;
 
-            if (IsFileLoaded == true) // Check to see if a file is loaded
+            if (IsFileLoaded == true && SportMemoryLocation != 0) // Check to see if a file is loaded and the pattern was found
             {
                 // SportMemoryLocation is used as a character offset: +8 is the fifth byte after
                 // it.
