@@ -4,7 +4,7 @@ using System.Windows;
 
     public class HexToBinaryClass
     {
-        public byte[] ConvertBinaryToHex(string hex)
+        public byte[] ConvertHexToBinary(string hex)
         {
             int length = hex.Length;
 

@@ -293,7 +293,7 @@ namespace MSS54X_Binary_Modificaton_Tool
                 return;
             }
 
-            byte[] ModifiedFile = new HexToBinaryClass().ConvertBinaryToHex(BinaryFileInHex);
+            byte[] ModifiedFile = new HexToBinaryClass().ConvertHexToBinary(BinaryFileInHex);
             CheckSumClass CheckSums = new CheckSumClass();
             if (WasKessV2Read)
             {
