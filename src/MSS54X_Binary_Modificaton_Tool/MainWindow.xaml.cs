@@ -331,8 +331,6 @@ namespace MSS54X_Binary_Modificaton_Tool
             ApplyChanges.IsEnabled = false;
 
             //Fixed parameters. Values are the same for all units. Set during construction of file.
-            String result;
-
             //Cold Start and Service parameters
             if (SetLocations.WarmUpLocation != 0)
             {
@@ -342,8 +340,7 @@ namespace MSS54X_Binary_Modificaton_Tool
                 // characters, or every later offset shifts. Remove throws
                 // ArgumentOutOfRangeException if the index plus the count runs past the end of the
                 // string.
-                result = BinaryFileInHex.Remove(SetLocations.WarmUpLocation * 2, 14).Insert(SetLocations.WarmUpLocation * 2, (Seg0Hex + Seg1Hex + Seg2Hex + Seg3Hex + Seg4Hex + Seg5Hex + Seg6Hex));
-                BinaryFileInHex = result;
+                BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.WarmUpLocation * 2, 14).Insert(SetLocations.WarmUpLocation * 2, (Seg0Hex + Seg1Hex + Seg2Hex + Seg3Hex + Seg4Hex + Seg5Hex + Seg6Hex));
             }
             //Display Sport & Comfort throttle maps. Not displayed when remap installed. Throttle maps part of remap installation
             if (SetLocations.ComfortThrottleLocation != 0 && RemapFlag == false)
@@ -353,41 +350,35 @@ namespace MSS54X_Binary_Modificaton_Tool
                 // the remap branches below write their own throttle maps. The first 44 characters
                 // (22 bytes) of the table are skipped, and 40 characters (20 bytes) are replaced
                 // by the ten 4-character Comfort values.
-                result = BinaryFileInHex.Remove(SetLocations.ComfortThrottleLocation * 2 + 44, 40).Insert(SetLocations.ComfortThrottleLocation * 2 + 44, (Comfort1Hex + Comfort2Hex + Comfort3Hex + Comfort4Hex + Comfort5Hex + Comfort6Hex + Comfort7Hex + Comfort8Hex + Comfort9Hex + Comfort10Hex));
-                BinaryFileInHex = result;
+                BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.ComfortThrottleLocation * 2 + 44, 40).Insert(SetLocations.ComfortThrottleLocation * 2 + 44, (Comfort1Hex + Comfort2Hex + Comfort3Hex + Comfort4Hex + Comfort5Hex + Comfort6Hex + Comfort7Hex + Comfort8Hex + Comfort9Hex + Comfort10Hex));
             }
             // Same layout as the comfort map: skip 22 bytes, then write 20 bytes from ten
             // 4-character values.
             if (SetLocations.SportThrottleLocation != 0 && RemapFlag == false)
             {
-                result = BinaryFileInHex.Remove(SetLocations.SportThrottleLocation * 2 + 44, 40).Insert(SetLocations.SportThrottleLocation * 2 + 44, (Sport1Hex + Sport2Hex + Sport3Hex + Sport4Hex + Sport5Hex + Sport6Hex + Sport7Hex + Sport8Hex + Sport9Hex + Sport10Hex));
-                BinaryFileInHex = result;
+                BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.SportThrottleLocation * 2 + 44, 40).Insert(SetLocations.SportThrottleLocation * 2 + 44, (Sport1Hex + Sport2Hex + Sport3Hex + Sport4Hex + Sport5Hex + Sport6Hex + Sport7Hex + Sport8Hex + Sport9Hex + Sport10Hex));
             }
             // No offset is added here, unlike the throttle maps. The ten servo values must join to
             // exactly 40 characters.
             if (SetLocations.ComfortServoLocation != 0)
             {
-                result = BinaryFileInHex.Remove(SetLocations.ComfortServoLocation * 2, 40).Insert(SetLocations.ComfortServoLocation * 2, (ComfortServo1Hex + ComfortServo2Hex + ComfortServo3Hex + ComfortServo4Hex + ComfortServo5Hex + ComfortServo6Hex + ComfortServo7Hex + ComfortServo8Hex + ComfortServo9Hex + ComfortServo10Hex));
-                BinaryFileInHex = result;
+                BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.ComfortServoLocation * 2, 40).Insert(SetLocations.ComfortServoLocation * 2, (ComfortServo1Hex + ComfortServo2Hex + ComfortServo3Hex + ComfortServo4Hex + ComfortServo5Hex + ComfortServo6Hex + ComfortServo7Hex + ComfortServo8Hex + ComfortServo9Hex + ComfortServo10Hex));
             }
             // Same layout as the comfort servo table: 40 characters from ten values.
             if (SetLocations.SportServoLocation != 0)
             {
-                result = BinaryFileInHex.Remove(SetLocations.SportServoLocation * 2, 40).Insert(SetLocations.SportServoLocation * 2, (SportServo1Hex + SportServo2Hex + SportServo3Hex + SportServo4Hex + SportServo5Hex + SportServo6Hex + SportServo7Hex + SportServo8Hex + SportServo9Hex + SportServo10Hex));
-                BinaryFileInHex = result;
+                BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.SportServoLocation * 2, 40).Insert(SetLocations.SportServoLocation * 2, (SportServo1Hex + SportServo2Hex + SportServo3Hex + SportServo4Hex + SportServo5Hex + SportServo6Hex + SportServo7Hex + SportServo8Hex + SportServo9Hex + SportServo10Hex));
             }
             // Flap tables are 16 bytes (32 characters), filled from eight values of 4 characters
             // each.
             if (SetLocations.CSLFlapComfortLocation != 0)
             {
-                result = BinaryFileInHex.Remove(SetLocations.CSLFlapComfortLocation * 2, 32).Insert(SetLocations.CSLFlapComfortLocation * 2, (FlapComfort1Hex + FlapComfort2Hex + FlapComfort3Hex + FlapComfort4Hex + FlapComfort5Hex + FlapComfort6Hex + FlapComfort7Hex + FlapComfort8Hex));
-                BinaryFileInHex = result;
+                BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.CSLFlapComfortLocation * 2, 32).Insert(SetLocations.CSLFlapComfortLocation * 2, (FlapComfort1Hex + FlapComfort2Hex + FlapComfort3Hex + FlapComfort4Hex + FlapComfort5Hex + FlapComfort6Hex + FlapComfort7Hex + FlapComfort8Hex));
             }
             // Same layout as the comfort flap table.
             if (SetLocations.CSLFlapSportLocation != 0)
             {
-                result = BinaryFileInHex.Remove(SetLocations.CSLFlapSportLocation * 2, 32).Insert(SetLocations.CSLFlapSportLocation * 2, (FlapSport1Hex + FlapSport2Hex + FlapSport3Hex + FlapSport4Hex + FlapSport5Hex + FlapSport6Hex + FlapSport7Hex + FlapSport8Hex));
-                BinaryFileInHex = result;
+                BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.CSLFlapSportLocation * 2, 32).Insert(SetLocations.CSLFlapSportLocation * 2, (FlapSport1Hex + FlapSport2Hex + FlapSport3Hex + FlapSport4Hex + FlapSport5Hex + FlapSport6Hex + FlapSport7Hex + FlapSport8Hex));
             }
 
             //Remap: Step. <THIS IS NOT A ONE SIZE FITS ALL>
