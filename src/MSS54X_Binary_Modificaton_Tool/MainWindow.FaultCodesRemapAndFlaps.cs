@@ -330,9 +330,8 @@ namespace MSS54X_Binary_Modificaton_Tool
             // The flag is set before validation, so it stays true even when the method returns
             // early below.
             RemapFlag = true;
-            // A null SelectedItem would throw here, because MyDesc is read without a check.
+            // A null SelectedItem would throw here, because MyHex is read without a check.
             MyComboClass remaptype = (MyComboClass)RemapTypeComboBox.SelectedItem;
-            string remapdesc = remaptype.MyDesc;
             string remaphex = remaptype.MyHex;
 
             // A MyHex of "0" marks the placeholder entry. The check is rejected and Apply Changes
@@ -415,7 +414,6 @@ namespace MSS54X_Binary_Modificaton_Tool
         private void BackfireComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             MyComboClass backfire = (MyComboClass)BackfireComboBox.SelectedItem;
-            string name = backfire.MyDesc;
             string bfhex = backfire.MyHex;
 
             // There are three cases. A placeholder entry ("0") with the box checked is rejected. A
@@ -481,7 +479,6 @@ namespace MSS54X_Binary_Modificaton_Tool
             // MyHex must be exactly four hex chars, because it replaces the two bytes at
             // EGTOnLocation.
             MyComboClass EGT = (MyComboClass)EGTCatProtectionComboBox.SelectedItem;
-            string name = EGT.MyDesc;
             string EGTCol = EGT.MyHex;
 
             if (EGTCatProtectionComboBox.IsEnabled == true)
@@ -508,7 +505,6 @@ namespace MSS54X_Binary_Modificaton_Tool
             // MyHex holds eight bytes (16 hex chars) that replace the idle table at
             // IdleSpeedLocation.
             MyComboClass IdleSpeed = (MyComboClass)IdleSpeedComboBox.SelectedItem;
-            string name = IdleSpeed.MyDesc;
             string rpm = IdleSpeed.MyHex;
 
             //Checks to see if DME is MSS52/MSS54 (stock idle speed is different)
@@ -535,7 +531,6 @@ namespace MSS54X_Binary_Modificaton_Tool
         private void ClutchSwitchCombo_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             MyComboClass ClutchSwitch = (MyComboClass)ClutchSwitchComboBox.SelectedItem;
-            string name = ClutchSwitch.MyDesc;
             string clutche = ClutchSwitch.MyHex;
             // The clutch option is skipped for MSS52 images and before a file is loaded. MyHex
             // must be one byte (2 chars).
@@ -683,7 +678,6 @@ namespace MSS54X_Binary_Modificaton_Tool
         private void AuxFanCombo_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             MyComboClass FanSelect = (MyComboClass)AuxFanComboBox.SelectedItem;
-            string name = FanSelect.MyDesc;
             string fanselect = FanSelect.MyHex;
             if (IsFileLoaded && DMEInfo.DMEType != "MSS52")
             {

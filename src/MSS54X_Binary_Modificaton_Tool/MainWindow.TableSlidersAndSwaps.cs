@@ -451,9 +451,8 @@ namespace MSS54X_Binary_Modificaton_Tool
             if (ShiftLightComboBox.IsEnabled == true)
             {
                 // SelectedItem must be a MyComboClass; a null or other item makes the cast or the
-                // MyDesc read throw.
+                // MyHex read throw.
                 MyComboClass selection = (MyComboClass)ShiftLightComboBox.SelectedItem;
-                string OptionDesc = selection.MyDesc;
                 string OptionHex = selection.MyHex;
 
                 if (IsFileLoaded == true) // Check to see if a file is loaded
@@ -479,7 +478,6 @@ namespace MSS54X_Binary_Modificaton_Tool
         private void SportMemComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             MyComboClass selection = (MyComboClass)SportMemComboBox.SelectedItem;
-            string OptionDesc = selection.MyDesc;
             string OptionHex = selection.MyHex;
 
             if (IsFileLoaded == true && SportMemoryLocation != 0) // Check to see if a file is loaded and the pattern was found
@@ -498,7 +496,6 @@ namespace MSS54X_Binary_Modificaton_Tool
         private void DynoRevComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             MyComboClass selection = (MyComboClass)DynoRevComboBox.SelectedItem;
-            string OptionDesc = selection.MyDesc;
             string OptionHex = selection.MyHex;
 
             if (IsFileLoaded == true)  // Check to see if a file is loaded
@@ -518,7 +515,6 @@ namespace MSS54X_Binary_Modificaton_Tool
         private void InGearRevComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             MyComboClass selection = (MyComboClass)InGearRevComboBox.SelectedItem;
-            string OptionDesc = selection.MyDesc;
             string OptionHex = selection.MyHex;
 
             if (IsFileLoaded == true) // Check to see if a file is loaded
@@ -585,7 +581,6 @@ namespace MSS54X_Binary_Modificaton_Tool
         private void TrannySwap_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             MyComboClass selection = (MyComboClass)TransmissionSwapComboBox.SelectedItem;
-            string OptionDesc = selection.MyDesc;
             string OptionHex = selection.MyHex;
 
             // Nothing is written for MSS52, when no file is loaded, while the box is disabled, or
@@ -650,8 +645,7 @@ namespace MSS54X_Binary_Modificaton_Tool
 
         private void SMGFinalDriveSwapComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            MainWindow.MyComboClass selection = (MainWindow.MyComboClass)SMGFinalDriveSwapComboBox.SelectedItem;
-            string OptionDesc = selection.MyDesc;
+            MyComboClass selection = (MyComboClass)SMGFinalDriveSwapComboBox.SelectedItem;
             string OptionHex = selection.MyHex;
 
             // As in the shift light handler, a ShiftLightLocation of 0 means not found: nothing is written.
@@ -779,7 +773,6 @@ namespace MSS54X_Binary_Modificaton_Tool
         private void IATSwapComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             MyComboClass selection = (MyComboClass)IATSwapComboBox.SelectedItem;
-            string OptionDesc = selection.MyDesc;
             string OptionHex = selection.MyHex;
 
             if (IsFileLoaded == true)
@@ -800,7 +793,6 @@ namespace MSS54X_Binary_Modificaton_Tool
         private void MAPSwapComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             MyComboClass selection = (MyComboClass)MAPSwapComboBox.SelectedItem;
-            string OptionDesc = selection.MyDesc;
             string OptionHex = selection.MyHex;
 
             if (IsFileLoaded == true)
