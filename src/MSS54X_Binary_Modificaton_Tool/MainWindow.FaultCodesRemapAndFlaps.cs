@@ -21,55 +21,55 @@ namespace MSS54X_Binary_Modificaton_Tool
             // Writing the value doesn't touch the file, so saving stays disabled until Apply
             // Changes is pressed again.
             SaveFileButton.IsEnabled = false;
-            double toquenum = SportServoSlider6.Value;
+            double doubleServoSlider = SportServoSlider6.Value;
             // The slider value is divided by 0.89 to get the stored count, e.g. 89 becomes 100,
             // stored as "0064". Convert.ToInt32 rounds to the nearest integer, with halves going
             // to the even one.
-            int toqueint = Convert.ToInt32(toquenum / 0.89);
-            SportServoBox6.Text = toquenum.ToString("G3");
+            int intServoSlider = Convert.ToInt32(doubleServoSlider / 0.89);
+            SportServoBox6.Text = doubleServoSlider.ToString("G3");
             // X4 gives four hex digits only while the count stays within 0..0xFFFF; larger counts
             // give more digits.
-            this.SportServo6Hex = toqueint.ToString("X4");
+            this.SportServo6Hex = intServoSlider.ToString("X4");
             this.ApplyChanges.IsEnabled = true;
         }
 
         private void SportServoSlider7_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             SaveFileButton.IsEnabled = false;
-            double toquenum = SportServoSlider7.Value;
-            int toqueint = Convert.ToInt32(toquenum / 0.89);
-            SportServoBox7.Text = toquenum.ToString("G3");
-            this.SportServo7Hex = toqueint.ToString("X4");
+            double doubleServoSlider = SportServoSlider7.Value;
+            int intServoSlider = Convert.ToInt32(doubleServoSlider / 0.89);
+            SportServoBox7.Text = doubleServoSlider.ToString("G3");
+            this.SportServo7Hex = intServoSlider.ToString("X4");
             this.ApplyChanges.IsEnabled = true;
         }
 
         private void SportServoSlider8_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             SaveFileButton.IsEnabled = false;
-            double toquenum = SportServoSlider8.Value;
-            int toqueint = Convert.ToInt32(toquenum / 0.89);
-            SportServoBox8.Text = toquenum.ToString("G3");
-            this.SportServo8Hex = toqueint.ToString("X4");
+            double doubleServoSlider = SportServoSlider8.Value;
+            int intServoSlider = Convert.ToInt32(doubleServoSlider / 0.89);
+            SportServoBox8.Text = doubleServoSlider.ToString("G3");
+            this.SportServo8Hex = intServoSlider.ToString("X4");
             this.ApplyChanges.IsEnabled = true;
         }
 
         private void SportServoSlider9_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             SaveFileButton.IsEnabled = false;
-            double toquenum = SportServoSlider9.Value;
-            int toqueint = Convert.ToInt32(toquenum / 0.89);
-            SportServoBox9.Text = toquenum.ToString("G3");
-            this.SportServo9Hex = toqueint.ToString("X4");
+            double doubleServoSlider = SportServoSlider9.Value;
+            int intServoSlider = Convert.ToInt32(doubleServoSlider / 0.89);
+            SportServoBox9.Text = doubleServoSlider.ToString("G3");
+            this.SportServo9Hex = intServoSlider.ToString("X4");
             this.ApplyChanges.IsEnabled = true;
         }
 
         private void SportServoSlider10_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             SaveFileButton.IsEnabled = false;
-            double toquenum = SportServoSlider10.Value;
-            int toqueint = Convert.ToInt32(toquenum / 0.89);
-            SportServoBox10.Text = toquenum.ToString("G3");
-            this.SportServo10Hex = toqueint.ToString("X4");
+            double doubleServoSlider = SportServoSlider10.Value;
+            int intServoSlider = Convert.ToInt32(doubleServoSlider / 0.89);
+            SportServoBox10.Text = doubleServoSlider.ToString("G3");
+            this.SportServo10Hex = intServoSlider.ToString("X4");
             this.ApplyChanges.IsEnabled = true;
         }
 
@@ -392,8 +392,8 @@ namespace MSS54X_Binary_Modificaton_Tool
             // item. When that happens, RemapType keeps its previous value.
             try
             {
-                MyComboClass MRemap = (MyComboClass)RemapTypeComboBox.SelectedItem;
-                string remaphex = MRemap.MyHex;
+                MyComboClass remaptype = (MyComboClass)RemapTypeComboBox.SelectedItem;
+                string remaphex = remaptype.MyHex;
 
                 RemapType = remaphex;
             }
@@ -479,14 +479,14 @@ namespace MSS54X_Binary_Modificaton_Tool
             // MyHex must be exactly four hex chars, because it replaces the two bytes at
             // EGTOnLocation.
             MyComboClass EGT = (MyComboClass)EGTCatProtectionComboBox.SelectedItem;
-            string EGTCol = EGT.MyHex;
+            string EGTMid = EGT.MyHex;
 
             if (EGTCatProtectionComboBox.IsEnabled == true)
             {
                 // Three consecutive 16-bit words are written: the chosen value, value+10 and
                 // value-10. For example, 0x0320 also writes "032A" and "0316".
-                BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.EGTOnLocation * 2, 4).Insert(SetLocations.EGTOnLocation * 2, EGTCol);
-                Int32 EGTmidvalue = Convert.ToInt32(EGTCol, 16);
+                BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.EGTOnLocation * 2, 4).Insert(SetLocations.EGTOnLocation * 2, EGTMid);
+                Int32 EGTmidvalue = Convert.ToInt32(EGTMid, 16);
                 // To keep each field four chars wide, the chosen value must lie in 10..0xFFF5.
                 // Outside that range, X4 yields a longer string and shifts every later offset.
                 Int32 EGThighdiff = EGTmidvalue + 10;
@@ -519,10 +519,10 @@ namespace MSS54X_Binary_Modificaton_Tool
             {
                 // The last word of the selection (chars 12..15) is parsed and reformatted with X4,
                 // which normalises it to four uppercase digits.
-                int test3 = int.Parse(rpm.Substring(12, 4), System.Globalization.NumberStyles.HexNumber);
+                int lastIdleSpeed = int.Parse(rpm.Substring(12, 4), System.Globalization.NumberStyles.HexNumber);
                 BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.IdleSpeedLocation * 2, 16).Insert(SetLocations.IdleSpeedLocation * 2, rpm);
                 // That word is also written 34 bytes before the idle table.
-                BinaryFileInHex = BinaryFileInHex.Remove((SetLocations.IdleSpeedLocation - 34) * 2, 4).Insert((SetLocations.IdleSpeedLocation - 34) * 2, test3.ToString("X4"));
+                BinaryFileInHex = BinaryFileInHex.Remove((SetLocations.IdleSpeedLocation - 34) * 2, 4).Insert((SetLocations.IdleSpeedLocation - 34) * 2, lastIdleSpeed.ToString("X4"));
                 ApplyChanges.IsEnabled = true;
                 SaveFileButton.IsEnabled = false;
             }
@@ -531,12 +531,12 @@ namespace MSS54X_Binary_Modificaton_Tool
         private void ClutchSwitchCombo_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             MyComboClass ClutchSwitch = (MyComboClass)ClutchSwitchComboBox.SelectedItem;
-            string clutche = ClutchSwitch.MyHex;
+            string clutchHex = ClutchSwitch.MyHex;
             // The clutch option is skipped for MSS52 images and before a file is loaded. MyHex
             // must be one byte (2 chars).
             if (IsFileLoaded && DMEInfo.DMEType != "MSS52")
             {
-                BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.ClutchSwitchConfigLocation * 2, 2).Insert(SetLocations.ClutchSwitchConfigLocation * 2, clutche);
+                BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.ClutchSwitchConfigLocation * 2, 2).Insert(SetLocations.ClutchSwitchConfigLocation * 2, clutchHex);
                 ApplyChanges.IsEnabled = true;
                 SaveFileButton.IsEnabled = false;
             }

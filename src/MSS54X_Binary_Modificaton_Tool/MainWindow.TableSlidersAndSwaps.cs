@@ -780,8 +780,8 @@ namespace MSS54X_Binary_Modificaton_Tool
                 // IATMapLocation is a character offset, and the swap replaces the 32 characters
                 // (16 bytes) just before it. OptionHex must be 32 characters long to keep the
                 // length unchanged.
-                int intswapLocation = IATMapLocation - 32;
-                BinaryFileInHex = BinaryFileInHex.Remove(intswapLocation, 32).Insert(intswapLocation, OptionHex);
+                int swapLocation = IATMapLocation - 32;
+                BinaryFileInHex = BinaryFileInHex.Remove(swapLocation, 32).Insert(swapLocation, OptionHex);
 
                 ApplyChanges.IsEnabled = true; // Make sure the Apply Changes Button is enabled!
                 SaveFileButton.IsEnabled = false; // Disable Save Button
