@@ -14,7 +14,7 @@ using System.Linq;
             // For MSS54HP this buffer stays all zero and is never appended.
             byte[] MarkerBuffer = new byte[0x4000];
 
-            byte[] firstCS, secondCS, firstAppCS, secondAppCS, firstError31FCS, secondError31FCS;
+            byte[] firstCS, secondCS, firstAppCS, secondAppCS, firstPCMAppCS, secondPCMAppCS;
 
 
             if (!isHP)
@@ -62,14 +62,14 @@ using System.Linq;
             }
 
             //Grab the first PCM app section (AK)
-            firstError31FCS = first.Skip(0x0000).Skip(0x10000).ToArray();
+            firstPCMAppCS = first.Skip(0x10000).ToArray();
             //Calculate the checksum on the AK PCM app
-            calculateChecksumArray(firstError31FCS, (firstError31FCS[0x225] * 0x10000 + firstError31FCS[0x226] * 0x100 + firstError31FCS[0x227])-0x10000);
+            calculateChecksumArray(firstPCMAppCS, (firstPCMAppCS[0x225] * 0x10000 + firstPCMAppCS[0x226] * 0x100 + firstPCMAppCS[0x227])-0x10000);
 
             //Grab the second PCM app section (transmission configuration)
-            secondError31FCS = second.Skip(0x0000).Skip(0x10000).ToArray();
+            secondPCMAppCS = second.Skip(0x10000).ToArray();
             //Calculate the checksum on the second PCM app
-            calculateChecksumArray(secondError31FCS, (secondError31FCS[0x289] * 0x10000 + secondError31FCS[0x28a] * 0x100 + secondError31FCS[0x28b])-0x10000);
+            calculateChecksumArray(secondPCMAppCS, (secondPCMAppCS[0x289] * 0x10000 + secondPCMAppCS[0x28a] * 0x100 + secondPCMAppCS[0x28b])-0x10000);
  
             if (!isHP)
             {
@@ -96,8 +96,8 @@ using System.Linq;
                 }
 
             //Put it all back together, but rejig the order
-            first = DMERegion.Concat(firstCS).Concat(firstAppCS).Concat(firstError31FCS).ToArray();
-            second = AppRegion.Concat(secondCS).Concat(secondAppCS).Concat(secondError31FCS).ToArray();
+            first = DMERegion.Concat(firstCS).Concat(firstAppCS).Concat(firstPCMAppCS).ToArray();
+            second = AppRegion.Concat(secondCS).Concat(secondAppCS).Concat(secondPCMAppCS).ToArray();
             //Concatenate two halves together.
             binaryToCorrect = first.Concat(second).ToArray();
             return binaryToCorrect;
@@ -139,7 +139,6 @@ using System.Linq;
         public byte[] getPartialCheckSum(byte[] binaryToCorrect)
         {
             byte[] first, second;
-            Splitter splitter = new Splitter();
             splitter.SplitMidPoint(binaryToCorrect, out first, out second);
             // A first byte of 0x01 means the halves are exchanged before the checksums are
             // computed, and they are returned in that exchanged order.
@@ -158,7 +157,6 @@ using System.Linq;
         public byte[] getPartialCheckSumKess(byte[] binaryToCorrect)
         {
             byte[] first, second;
-            Splitter splitter = new Splitter();
             splitter.SplitMidPoint(binaryToCorrect, out first, out second);
             if (first[0] == 0x1)
             { //This is a special partial read CSL binary, with the AR & AQ binaries switched.
