@@ -188,19 +188,19 @@ using System.Windows;
         {
             // Character 0x0C is byte 6 of a partial read. A full read holds that half at byte
             // 0x88000 (MSS54HP) or 0x48000 (MSS54), as RegionType uses.
-            int ECUTypeOffset = 0x0C;
+            int ChassisTypeOffset = 0x0C;
             if (IsFullRead == true)
             {
                 if (IsHPDME == true)
-                    ECUTypeOffset = 0x11000C;
+                    ChassisTypeOffset = 0x11000C;
                 else
-                    ECUTypeOffset = 0x9000C;
+                    ChassisTypeOffset = 0x9000C;
             }
             else
             {
-                ECUTypeOffset = 0x0C;
+                ChassisTypeOffset = 0x0C;
             }
-            ChassisType = BinaryFileInHex.Substring(ECUTypeOffset, 2);
+            ChassisType = BinaryFileInHex.Substring(ChassisTypeOffset, 2);
             ChassisTypeEng = ""; //Just defining
             switch (ChassisType)
             {
@@ -226,9 +226,9 @@ using System.Windows;
         /// </summary>
         public string GetTransmissionType(string BinaryFileInHex)
         {
-                     // Character 0x10 is byte 8 of a partial read; a full read holds it in the
-                     // moved half, as in GetChassisType.
-                     if (IsFullRead == true)
+            // Character 0x10 is byte 8 of a partial read; a full read holds it in the
+            // moved half, as in GetChassisType.
+            if (IsFullRead == true)
             {
                 if (IsHPDME == true)
                 {
