@@ -6,7 +6,6 @@ using System.Windows.Navigation;
 using Microsoft.Win32;
 using System.Globalization;
 using System.Windows.Threading;
-using System.Windows.Forms;
 
 namespace MSS54X_Binary_Modificaton_Tool
 {
@@ -338,7 +337,7 @@ namespace MSS54X_Binary_Modificaton_Tool
             // is disabled until a real type is chosen.
             if (remaphex == "0" && RemapCBX.IsEnabled == true)
             {
-                System.Windows.MessageBox.Show("Please select the remap type using the drop down box");
+                MessageBox.Show("Please select the remap type using the drop down box");
                 // Unchecking here raises RemapCBX_UnChecked, which sets RemapFlag back to false
                 // and re-enables Apply Changes. The line after this one then disables it again.
                 RemapCBX.IsChecked = false;
@@ -421,7 +420,7 @@ namespace MSS54X_Binary_Modificaton_Tool
             // type is stored.
             if (bfhex == "0" && BackfireCBX.IsChecked == true)
             {
-                System.Windows.MessageBox.Show("Please select the backfire type using the drop down box");
+                MessageBox.Show("Please select the backfire type using the drop down box");
                 // Unchecking raises BackfireCBX_UnChecked, which disables the combo box again.
                 BackfireCBX.IsChecked = false;
                 BackfireCBX.IsEnabled = true;
@@ -431,7 +430,7 @@ namespace MSS54X_Binary_Modificaton_Tool
             else if(BackfireCBX.IsChecked == false && bfhex != "0")
             {
                 ApplyChanges.IsEnabled = false;
-                System.Windows.MessageBox.Show("Please accept the terms of service");
+                MessageBox.Show("Please accept the terms of service");
                 return;
             }
             else
@@ -664,7 +663,7 @@ namespace MSS54X_Binary_Modificaton_Tool
         /// Writes an option's bytes (hex, at a character offset) while its box is enabled, then
         /// asks for Apply before Save, as the handlers above do.
         /// </summary>
-        void WriteOption(System.Windows.Controls.CheckBox box, int location, string hex)
+        void WriteOption(CheckBox box, int location, string hex)
         {
             if (box.IsEnabled == true)
             {
