@@ -622,7 +622,7 @@ namespace MSS54X_Binary_Modificaton_Tool
                     // read types: a full read does not move this half.
                     BinaryFileInHex = BinaryFileInHex.Remove(65552, 2).Insert(65552, OptionHex);
 
-                    if (selection.MyHex == "40")
+                    if (OptionHex == "40")
                     {
                         BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.SMGCanTimeoutDTC * 2, 28).Insert(SetLocations.SMGCanTimeoutDTC * 2, "06010A0101010A000102032823FF");
                         BinaryFileInHex = BinaryFileInHex.Remove(SetLocations.SMGCanNoSigDTC * 2, 28).Insert(SetLocations.SMGCanNoSigDTC * 2, "7B010A0101010A000102032823FF");

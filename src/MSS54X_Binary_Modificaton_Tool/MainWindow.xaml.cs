@@ -159,38 +159,38 @@ namespace MSS54X_Binary_Modificaton_Tool
             if (SetLocations.WarmUpLocation != 0)
             {
                 WarmUpStatus = BinaryFileInHex.Substring(CSLShiftLocation, 14);
-                string[] w = ShowTable(ClusterSegSliders, WarmUpStatus, 2, raw => raw - 48);
-                Seg0Hex = w[0]; Seg1Hex = w[1]; Seg2Hex = w[2]; Seg3Hex = w[3]; Seg4Hex = w[4]; Seg5Hex = w[5]; Seg6Hex = w[6];
+                string[] values = ShowTable(ClusterSegSliders, WarmUpStatus, 2, raw => raw - 48);
+                Seg0Hex = values[0]; Seg1Hex = values[1]; Seg2Hex = values[2]; Seg3Hex = values[3]; Seg4Hex = values[4]; Seg5Hex = values[5]; Seg6Hex = values[6];
             }
             if (SetLocations.ComfortThrottleLocation != 0)
             {
-                string[] w = ShowTable(comfortSliders, BinaryFileInHex.Substring(SetLocations.ComfortThrottleLocation * 2 + 44, 40), 4, raw => raw / 10.0);
-                Comfort1Hex = w[0]; Comfort2Hex = w[1]; Comfort3Hex = w[2]; Comfort4Hex = w[3]; Comfort5Hex = w[4]; Comfort6Hex = w[5]; Comfort7Hex = w[6]; Comfort8Hex = w[7]; Comfort9Hex = w[8]; Comfort10Hex = w[9];
+                string[] values = ShowTable(comfortSliders, BinaryFileInHex.Substring(SetLocations.ComfortThrottleLocation * 2 + 44, 40), 4, raw => raw / 10.0);
+                Comfort1Hex = values[0]; Comfort2Hex = values[1]; Comfort3Hex = values[2]; Comfort4Hex = values[3]; Comfort5Hex = values[4]; Comfort6Hex = values[5]; Comfort7Hex = values[6]; Comfort8Hex = values[7]; Comfort9Hex = values[8]; Comfort10Hex = values[9];
             }
             if (SetLocations.SportThrottleLocation != 0)
             {
-                string[] w = ShowTable(sportSliders, BinaryFileInHex.Substring(SetLocations.SportThrottleLocation * 2 + 44, 40), 4, raw => raw / 10.0);
-                Sport1Hex = w[0]; Sport2Hex = w[1]; Sport3Hex = w[2]; Sport4Hex = w[3]; Sport5Hex = w[4]; Sport6Hex = w[5]; Sport7Hex = w[6]; Sport8Hex = w[7]; Sport9Hex = w[8]; Sport10Hex = w[9];
+                string[] values = ShowTable(sportSliders, BinaryFileInHex.Substring(SetLocations.SportThrottleLocation * 2 + 44, 40), 4, raw => raw / 10.0);
+                Sport1Hex = values[0]; Sport2Hex = values[1]; Sport3Hex = values[2]; Sport4Hex = values[3]; Sport5Hex = values[4]; Sport6Hex = values[5]; Sport7Hex = values[6]; Sport8Hex = values[7]; Sport9Hex = values[8]; Sport10Hex = values[9];
             }
             if (SetLocations.ComfortServoLocation != 0)
             {
-                string[] w = ShowTable(comfortServoSliders, BinaryFileInHex.Substring(SetLocations.ComfortServoLocation * 2, 40), 4, raw => raw * 0.89);
-                ComfortServo1Hex = w[0]; ComfortServo2Hex = w[1]; ComfortServo3Hex = w[2]; ComfortServo4Hex = w[3]; ComfortServo5Hex = w[4]; ComfortServo6Hex = w[5]; ComfortServo7Hex = w[6]; ComfortServo8Hex = w[7]; ComfortServo9Hex = w[8]; ComfortServo10Hex = w[9];
+                string[] values = ShowTable(comfortServoSliders, BinaryFileInHex.Substring(SetLocations.ComfortServoLocation * 2, 40), 4, raw => raw * 0.89);
+                ComfortServo1Hex = values[0]; ComfortServo2Hex = values[1]; ComfortServo3Hex = values[2]; ComfortServo4Hex = values[3]; ComfortServo5Hex = values[4]; ComfortServo6Hex = values[5]; ComfortServo7Hex = values[6]; ComfortServo8Hex = values[7]; ComfortServo9Hex = values[8]; ComfortServo10Hex = values[9];
             }
             if (SetLocations.SportServoLocation != 0)
             {
-                string[] w = ShowTable(sportServoSliders, BinaryFileInHex.Substring(SetLocations.SportServoLocation * 2, 40), 4, raw => raw * 0.89);
-                SportServo1Hex = w[0]; SportServo2Hex = w[1]; SportServo3Hex = w[2]; SportServo4Hex = w[3]; SportServo5Hex = w[4]; SportServo6Hex = w[5]; SportServo7Hex = w[6]; SportServo8Hex = w[7]; SportServo9Hex = w[8]; SportServo10Hex = w[9];
+                string[] values = ShowTable(sportServoSliders, BinaryFileInHex.Substring(SetLocations.SportServoLocation * 2, 40), 4, raw => raw * 0.89);
+                SportServo1Hex = values[0]; SportServo2Hex = values[1]; SportServo3Hex = values[2]; SportServo4Hex = values[3]; SportServo5Hex = values[4]; SportServo6Hex = values[5]; SportServo7Hex = values[6]; SportServo8Hex = values[7]; SportServo9Hex = values[8]; SportServo10Hex = values[9];
             }
             if (SetLocations.CSLFlapComfortLocation != 0)
             {
-                string[] w = ShowTable(flapComfortSliders, BinaryFileInHex.Substring(SetLocations.CSLFlapComfortLocation * 2, 32), 4, raw => raw);
-                FlapComfort1Hex = w[0]; FlapComfort2Hex = w[1]; FlapComfort3Hex = w[2]; FlapComfort4Hex = w[3]; FlapComfort5Hex = w[4]; FlapComfort6Hex = w[5]; FlapComfort7Hex = w[6]; FlapComfort8Hex = w[7];
+                string[] values = ShowTable(flapComfortSliders, BinaryFileInHex.Substring(SetLocations.CSLFlapComfortLocation * 2, 32), 4, raw => raw);
+                FlapComfort1Hex = values[0]; FlapComfort2Hex = values[1]; FlapComfort3Hex = values[2]; FlapComfort4Hex = values[3]; FlapComfort5Hex = values[4]; FlapComfort6Hex = values[5]; FlapComfort7Hex = values[6]; FlapComfort8Hex = values[7];
             }
             if (SetLocations.CSLFlapSportLocation != 0)
             {
-                string[] w = ShowTable(flapSportSliders, BinaryFileInHex.Substring(SetLocations.CSLFlapSportLocation * 2, 32), 4, raw => raw);
-                FlapSport1Hex = w[0]; FlapSport2Hex = w[1]; FlapSport3Hex = w[2]; FlapSport4Hex = w[3]; FlapSport5Hex = w[4]; FlapSport6Hex = w[5]; FlapSport7Hex = w[6]; FlapSport8Hex = w[7];
+                string[] values = ShowTable(flapSportSliders, BinaryFileInHex.Substring(SetLocations.CSLFlapSportLocation * 2, 32), 4, raw => raw);
+                FlapSport1Hex = values[0]; FlapSport2Hex = values[1]; FlapSport3Hex = values[2]; FlapSport4Hex = values[3]; FlapSport5Hex = values[4]; FlapSport6Hex = values[5]; FlapSport7Hex = values[6]; FlapSport8Hex = values[7];
             }
 
             //Each option only where the places its handler writes are known for this read.
